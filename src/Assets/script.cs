@@ -83,7 +83,7 @@ public class UIManager : MonoBehaviour
 
     public void ResetGame()
     {
-
+        SceneManager.LoadScene(SceneManager.GetActiveScene().name);
     }
     #endregion
 
