@@ -33,7 +33,7 @@ public static class Play
         camera.AddComponent<AudioSource>();
         Fill(camera.AddComponent<SoundScript>(), name => new AudioClip { name = name });
         wave = new("Wave");
-        wave.AddComponent<WaveScript>().speed = 1;
+        wave.AddComponent<WaveScript>().speed = 50;
         wave.transform.position = new Vector3(10, 0, 0);
         ui = new GameObject("UI").AddComponent<UIManager>();
         Fill(ui, name => new GameObject(name));

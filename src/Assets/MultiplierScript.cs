@@ -9,7 +9,7 @@ public class MultiplierScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        SpeedMultiplier = Time.timeScale * (1 + Distance * SpeedGainPerDistance);
+        SpeedMultiplier = 1 + Distance * SpeedGainPerDistance;
         Distance += SpeedMultiplier * Time.deltaTime;
     }
 }

@@ -16,7 +16,7 @@ public class WaveScript : MonoBehaviour
     void Update()
     {
         pos = transform.position;
-        pos = new Vector3(pos.x - speed * multiplier.SpeedMultiplier, pos.y, pos.z);
+        pos = new Vector3(pos.x - speed * multiplier.SpeedMultiplier * Time.deltaTime, pos.y, pos.z);
         transform.position = pos;
     }
 }
