@@ -13,7 +13,7 @@ public class displayDistance : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float distance = (float)(System.Math.Round(multiplier.Distance, 2));
+        float distance = (float)System.Math.Round(multiplier.Distance, 2);
         GetComponent<Text>().text = string.Format("Distance: {0}", distance);
     }    
 }
